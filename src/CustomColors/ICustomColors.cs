@@ -1,0 +1,3 @@
+namespace PelvoZa.libSvUtilities.CustomColors
+{
+}

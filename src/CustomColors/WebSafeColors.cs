@@ -4,11 +4,6 @@ using System.Windows.Media;
 
 namespace PelvoZa.libSvUtilities.CustomColors
 {
-    public interface ICustomColors
-    {
-        Color GetColorFromIndex(int index, double opacity);
-    }
-
     /// <summary>
     /// Holds 216 colours, each drawn at opacity 0.6, together with a fixed spread order
     /// (colorIndexList) so that neighbouring indexes get unlike colours.

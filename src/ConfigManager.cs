@@ -12,8 +12,7 @@ namespace PelvoZa.libSvUtilities
         {
             // The string is re-encoded as UTF-8 bytes so both overloads go through the same
             // byte-based path.
-            byte[] inputBytes = Encoding.UTF8.GetBytes(strXML);
-            return ConfigFromXML(inputBytes);
+            return ConfigFromXML(Encoding.UTF8.GetBytes(strXML));
         }
 
         /// <summary>
@@ -24,8 +23,7 @@ namespace PelvoZa.libSvUtilities
         {
             XmlSerializer ser = new XmlSerializer(typeof(ConfigItem));
             MemoryStream st1 = new MemoryStream(byteXML);
-            ConfigItem Dict = (ConfigItem)ser.Deserialize(st1);
-            return Dict;
+            return (ConfigItem)ser.Deserialize(st1);
         }
         /// <summary>
         /// Returns the serialized tree as text. The reader has to start from position 0 because
@@ -39,8 +37,7 @@ namespace PelvoZa.libSvUtilities
             using (MemoryStream stream = new MemoryStream())
             {
                 st1.Position = 0;
-                StreamReader r = new StreamReader(st1);
-                return r.ReadToEnd();
+                return new StreamReader(st1).ReadToEnd();
             }
         }
 

@@ -15,8 +15,7 @@ namespace PelvoZa.libSvUtilities
         /// </summary>
         public static byte[] Serialize(object obj)
         {
-            Type objType = obj.GetType();
-            DataContractSerializer dcs = new DataContractSerializer(objType);
+            DataContractSerializer dcs = new DataContractSerializer(obj.GetType());
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 dcs.WriteObject(memoryStream, obj);
@@ -34,8 +33,7 @@ namespace PelvoZa.libSvUtilities
 
             using (MemoryStream memoryStream = new MemoryStream(objectData))
             {
-                object obj = dcs.ReadObject(memoryStream);
-                return obj;
+                return dcs.ReadObject(memoryStream);
             }
         }
 

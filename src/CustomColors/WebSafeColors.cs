@@ -64,16 +64,16 @@ namespace PelvoZa.libSvUtilities.CustomColors
         /// </summary>
         private void GenerateAllPossibleWebSafeColors()
         {
-            string blueValues = "FF,CC,99,66,33,00";
+            string channelValues = "FF,CC,99,66,33,00";
 
-            string[] blueVector = blueValues.Split(',');
+            string[] channelVector = channelValues.Split(',');
             for (int blueChIndex = 0; blueChIndex < 6; blueChIndex++)
             {
                 for (int greenChIndex = 0; greenChIndex < 6; greenChIndex++)
                 {
                     for (int redChIndex = 0; redChIndex < 6; redChIndex++)
                     {
-                        colorList.Add(RGB.GetColorFromHex(.6, blueVector[blueChIndex] + blueVector[greenChIndex] + blueVector[redChIndex]));
+                        colorList.Add(RGB.GetColorFromHex(.6, channelVector[blueChIndex] + channelVector[greenChIndex] + channelVector[redChIndex]));
                     }
                 }
             }

@@ -26,7 +26,7 @@ namespace PelvoZa.libSvUtilities.CustomColors
             }
             catch (Exception ex)
             {
-                return Color.FromArgb(255, 255, 0, 0);
+                return Colors.Red;
             }
         }
 
